@@ -1,0 +1,6 @@
+namespace Obsalin.Shared.Models
+{
+    public class Lead
+    {
+    }
+}

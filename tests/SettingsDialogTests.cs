@@ -22,6 +22,11 @@ namespace Collector.Tests
             return Find<Control>(form, name).Text;
         }
 
+        private static string Intervals(Form form)
+        {
+            return string.Join(" ", Text(form, "IntervalListMin"), Text(form, "IntervalListMax"), Text(form, "IntervalNextPageMin"), Text(form, "IntervalNextPageMax"), Text(form, "IntervalDetailMin"), Text(form, "IntervalDetailMax"));
+        }
+
         private static FrmEvbeRoSetting Show(AppSettings cfg)
         {
             var form = new FrmEvbeRoSetting(new AppSession("ZOO1", "Test", cfg));
@@ -47,7 +52,7 @@ namespace Collector.Tests
                 Assert.Equal("a.example", Text(form, "FilterUrls"));
                 Assert.Equal("7", Text(form, "FilterPhoneInitial"));
                 Assert.Equal(1, Find<ComboBox>(form, "PhoneFormat").SelectedIndex);
-                Assert.Equal("2 3 4 5 6 7", string.Join(" ", Text(form, "IntervalListMin"), Text(form, "IntervalListMax"), Text(form, "IntervalNextPageMin"), Text(form, "IntervalNextPageMax"), Text(form, "IntervalDetailMin"), Text(form, "IntervalDetailMax")));
+                Assert.Equal("2 3 4 5 6 7", Intervals(form));
             }
         }
 
@@ -112,7 +117,7 @@ namespace Collector.Tests
                 Assert.Equal(-1, Find<ComboBox>(form, "PhoneFormat").SelectedIndex);
                 Assert.Equal("", Text(form, "FilterPhoneInitial"));
                 Assert.Equal("", Text(form, "FilterUrls"));
-                Assert.Equal("1 5 1 5 1 5", string.Join(" ", Text(form, "IntervalListMin"), Text(form, "IntervalListMax"), Text(form, "IntervalNextPageMin"), Text(form, "IntervalNextPageMax"), Text(form, "IntervalDetailMin"), Text(form, "IntervalDetailMax")));
+                Assert.Equal("1 5 1 5 1 5", Intervals(form));
             }
         }
     }

@@ -44,6 +44,7 @@ namespace Collector.Tests
                 Assert.Contains(form, App.TranslateForms);
                 Assert.Equal(ct.Options, form.Text);
                 Assert.Equal(ct.Filters, Text(form, "TabFilters"));
+                Assert.Equal(ct.GetList, Text(form, "LblIntervalList"));
                 Assert.Equal(ct.NextPage, Text(form, "LblIntervalNextPage"));
                 Assert.Equal(ct.ResetDefault, Text(form, "BtnReset"));
                 Assert.Equal("alice", Text(form, "Username"));

@@ -188,10 +188,8 @@ namespace Obsalin
         {
             Username = "";
             Password = "";
-            string text = "";
-            PhoneFormat = Module1.SERT(text, 1033450995);
-            string text2 = "";
-            FilterPhoneInitial = Module1.SERT(text2, 1251974020);
+            PhoneFormat = Module1.SERT("", 1033450995);
+            FilterPhoneInitial = Module1.SERT("", 1251974020);
             IsSaveOnlyHasPhone = false;
             IntervalListMin = 1;
             IntervalListMax = 5;
@@ -199,8 +197,7 @@ namespace Obsalin
             IntervalNextPageMax = 5;
             IntervalDetailMin = 1;
             IntervalDetailMax = 5;
-            string text3 = "";
-            FilterUrls = Module1.SERT(text3, 1188676507);
+            FilterUrls = Module1.SERT("", 1188676507);
         }
     }
 }

@@ -7,7 +7,6 @@
  */
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static Obsalin.ZooplaCoUkShowroomAddress;
 
 namespace Obsalin
 {

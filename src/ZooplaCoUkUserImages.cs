@@ -5,7 +5,6 @@
  */
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static Obsalin.ZooplaCoUkUserImages;
 
 namespace Obsalin
 {
